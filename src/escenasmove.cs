@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class escenasmove : MonoBehaviour
+{
+  
+
+  public void CargarEcena()
+  {
+	  
+	  
+  }
+}
