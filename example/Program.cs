@@ -1,6 +1,5 @@
-// The start: plays the engine's part for the scripts in src/. It builds each scene's objects in code,
-// runs a frame for each line of standard input (the keys that go down in it and the contacts
-// reported in it) and prints what the scripts did.
+// The start: plays the engine's part, builds each scene in code, runs a frame for each line of
+// standard input and prints what the scripts did.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using static UnityEngine.Object;
@@ -27,6 +26,9 @@ public class Program
     {
         var words = line.Split(' ', System.StringSplitOptions.RemoveEmptyEntries);
         Input.SetKeysDown(words);
+        var due = MonoBehaviour.later;
+        MonoBehaviour.later = null;
+        due?.Invoke();
         // The boss's animation ends the frame after BajaPantas is set, and its event calls PasarEscena.
         if (boss != null && boss.GetComponent<Animator>().GetBool("BajaPantas")) legs.SendMessage("PasarEscena");
         foreach (var word in words)
@@ -62,7 +64,7 @@ public class Program
     static void Send(string message)
     {
         foreach (var behaviour in FindObjectsOfType<MonoBehaviour>())
-            if (behaviour.enabled) behaviour.Invoke(message, 0);
+            if (behaviour.enabled) behaviour.Call(message, null);
     }
 
     void Build()
@@ -70,6 +72,7 @@ public class Program
         built = SceneManager.GetActiveScene().name;
         SceneManager.objects.Clear();
         button = player = boss = null;
+        MonoBehaviour.later = null;
         if (built == "portada") new GameObject("portada", typeof(saltoenportada));
         if (built == "portada") button = new GameObject("boton", typeof(Cargar));
         if (built == "GameOver") new GameObject("GameOver", typeof(RestartGame));
@@ -85,6 +88,7 @@ public class Program
             typeof(AudioSource), typeof(Collider2D), typeof(MoverPersonaje)) { tag = "Player" };
         player.GetComponent<MoverPersonaje>().velocidad = 5;
         player.GetComponent<MoverPersonaje>().fuerzaSalto = 250;
+        player.GetComponent<AudioSource>().clip = new AudioClip { length = 1 };
         ground = new GameObject("ground check", typeof(CheckGround));
         ground.transform.parent = player.transform;
         cam = new GameObject("camera", typeof(CameraFollow));

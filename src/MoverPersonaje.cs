@@ -105,8 +105,13 @@ public bool comprovarSuelo=true;
 	gameObject.GetComponent<SpriteRenderer>().enabled = false;
 	gameObject.GetComponent<MoverPersonaje>().enabled = false;
 	gameObject.GetComponent<AudioSource>().Play();
-	SceneManager.LoadScene("GameOver");
+	// Loading the scene at once would destroy the audio source, so GameOver waits for the sound.
+	Invoke("CargarGameOver", gameObject.GetComponent<AudioSource>().clip.length);
 
+	}
+	
+	void CargarGameOver(){
+	SceneManager.LoadScene("GameOver");
 	}
 	
 	

@@ -1,5 +1,4 @@
-// The engine stand-in's scene manager (see UnityEngine.cs): the build list, the loaded scene's
-// objects and which scene is active.
+// The engine stand-in's scene manager (see UnityEngine.cs).
 using System;
 using System.Collections.Generic;
 
@@ -9,11 +8,10 @@ public struct Scene { public string name; public int buildIndex; }
 
 public static class SceneManager
 {
-    // The scenes in build order; the example sets it, as Build Settings would.
+    // The build order; the example sets it.
     public static string[] scenesInBuild = { };
 
-    // The loaded scene's objects. As in the engine, the frame that loads a scene ends over
-    // them; the example then drops them and builds the next scene.
+    // The loaded scene's objects; the example drops them when it builds the next scene.
     public static readonly List<GameObject> objects = new List<GameObject>();
     static Scene active;
 

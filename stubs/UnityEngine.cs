@@ -38,7 +38,7 @@ public static class Input
 {
     static string[] down = { };
 
-    // The stand-in's own setter: the keys that go down in this frame.
+    // The stand-in's own: this frame's keys.
     public static void SetKeysDown(string[] keys) => down = keys;
     public static bool GetKeyDown(string name) => down.Contains(name);
 
@@ -76,7 +76,7 @@ public class GameObject : Object
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
     public static GameObject FindGameObjectWithTag(string tag) => SceneManager.objects.FirstOrDefault(o => o.tag == tag);
 
-    // Calls the method on each component that has it, private or not, enabled or not.
+    // Calls the method on each component, private or not.
     public void SendMessage(string methodName, object value = null)
     {
         foreach (var component in components) component.Call(methodName, value);
@@ -115,8 +115,9 @@ public class Behaviour : Component
 
 public class MonoBehaviour : Behaviour
 {
-    // The stand-in has no clock: the method is called at once.
-    public void Invoke(string methodName, float time) => Call(methodName, null);
+    // The stand-in's clock is the frame: an invoked method runs when the next frame begins.
+    public static Action later;
+    public void Invoke(string methodName, float time) => later += () => Call(methodName, null);
 }
 
 public class Rigidbody2D : Component
@@ -144,9 +145,12 @@ public class Animator : Behaviour
 
 public class AudioSource : Behaviour
 {
+    public AudioClip clip;
     public bool isPlaying;
     public void Play() => isPlaying = true;
 }
+
+public class AudioClip { public float length; }
 
 public class Collider2D : Behaviour { }
 

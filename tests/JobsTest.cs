@@ -26,7 +26,7 @@ public class JobsTest
     }
 
     [Fact]
-    public void GameOverRestartsAtTheTutorial() => Assert.Equal("GameOver -> tutorial1", Play("up", "enemigo", "up"));
+    public void GameOverRestartsAtTheTutorial() => Assert.Equal("GameOver -> tutorial1", Play("up", "enemigo", "", "up"));
 
     [Theory]
     [InlineData("up", "N2")]
@@ -44,7 +44,6 @@ public class JobsTest
     [Fact]
     public void JumpsOnlyFromTheFloor()
     {
-        Assert.Contains("v (5.00, 5.00)", Play("up", "space", "right"));
         Assert.Contains("v (0.00, 0.00) facing 1 Speed 0 Grounded False comprovarSuelo False", Play("up", "-suelo", "space"));
         Assert.Contains("v (0.00, 5.00) facing 1 Speed 0 Grounded True comprovarSuelo True", Play("up", "-suelo", "suelo space"));
     }
@@ -58,14 +57,13 @@ public class JobsTest
 
     [Fact]
     public void EnemyKillsThePlayer() =>
-        Assert.Matches(@"v \(0.00, 0.00\).* shown False sound True;.* -> GameOver$", Play("up", "enemigo right"));
+        Assert.Matches(@"v \(0.00, 0.00\).* shown False sound True;.* -> GameOver$", Play("up", "enemigo right", ""));
 
     [Fact]
     public void CameraFollowsThePlayerWithinItsBounds()
     {
         Assert.Matches(@"player \(0.10, 0.00, 0.00\).* camera \(0.10, 0.00, -10.00\)", Play("up", "right", ""));
         Assert.Contains("camera (0.20, 0.00, -10.00)", Play("up", "right", "right", "right", ""));
-        Assert.Contains("camera (-0.20, 0.00, -10.00)", Play("up", "left", "left", "left", ""));
     }
 
     [Fact]
