@@ -1,5 +1,5 @@
-// The start: plays the engine's part, builds each scene in code, runs a frame for each line of
-// standard input and prints what the scripts did.
+// Plays the engine's part: builds each scene in code, runs a frame for each line of standard
+// input and prints what the scripts did.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using static UnityEngine.Object;

@@ -2,7 +2,7 @@ using System.Linq;
 using Xunit;
 
 // One class, so that no two tests share the engine stand-in's static scene and keys at once.
-public class JobsTest
+public class GameTest
 {
     // Plays the typed frames from the title screen and returns what the last one printed.
     static string Play(params string[] frames)
